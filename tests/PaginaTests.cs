@@ -26,6 +26,7 @@ namespace fecharesta.Tests
                 raiz = Path.GetDirectoryName(Path.TrimEndingDirectorySeparator(raiz));
             serve = Process.Start(new ProcessStartInfo("bash", "serve.sh") { WorkingDirectory = raiz });
             // The first request compiles the page, and nginx answers 502 until the FastCGI server listens.
+            // A page that never answers leaves Inicio null: every test fails, and Dispose still stops the host.
             for (int i = 0; Inicio == null && i < 120; i++)
             {
                 try { Inicio = Cliente.GetStringAsync("").Result; }
@@ -92,6 +93,8 @@ namespace fecharesta.Tests
             Assert.Equal(hoy.Day.ToString(), Elegido(html, "ListaDia"));
             Assert.Equal(Meses[hoy.Month - 1], Elegido(html, "ListaMes"));
             Assert.Equal(hoy.Year.ToString(), Elegido(html, "ListaYear"));
+            // Without it a browser does not read the page as UTF-8, and "días" or "miércoles" come out garbled.
+            Assert.Equal("utf-8", servidor.Cliente.GetAsync("").Result.Content.Headers.ContentType.CharSet);
             Cuenta(html, 0);
         }
 
